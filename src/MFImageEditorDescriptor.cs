@@ -29,7 +29,6 @@ namespace Lornerix.Image.Plugin
 
         public override void ModifyMetadata(ExtendedMetadata metadata, IEnumerable<Attribute> attributes)
         {
-            base.ModifyMetadata(metadata, attributes);
 
             AllowedTypes = new[] {
                typeof(IContentImage),
@@ -41,6 +40,7 @@ namespace Lornerix.Image.Plugin
             DndSourcePropertyName = "permanentUrl";
             DndTargetPropertyName = "Url";
             ClientEditingClass = "mfimage/ImageSelection";
+            base.ModifyMetadata(metadata, attributes);
             // Hands the media repository key to the client widget through its editor
             // configuration.
             metadata.EditorConfiguration["repositoryKey"] = RepositoryKey;
