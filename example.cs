@@ -1,4 +1,5 @@
 #:project src/Lornerix.Image.Plugin.csproj
+#:property PublishAot=false
 using System.Reflection;
 using EPiServer.Shell.ObjectEditing.EditorDescriptors;
 
